@@ -1,0 +1,9 @@
+/// <summary>
+/// 连接服务器类型
+/// </summary>
+public enum ConenctServerType
+{
+    None = 0,
+    Login = 1,
+    GateWay = 2,
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// 事件类型ID
+/// </summary>
+public enum EvnetID : uint
+{ 
+    OnLoginConnect = 1,
+    OnLoginClose = 2 ,
+    OnGateWayConnect = 3,
+    GateWayClose=4,
+}

@@ -1,0 +1,81 @@
+using System;
+using Net;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LoginView : MonoBehaviour
+{
+    public TcpConn loginServer;
+    public InputField addr;
+    public InputField Port;
+
+    
+    public InputField Acc;
+    public Text ShowErroTips;
+    
+    public Button connect;
+    public Button LoginBtn;
+    
+    public bool isLogin;
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Only the address gets a default; the port must be typed in.
+        addr.text = "127.0.0.1";//ip
+        
+        LoginBtn.onClick.AddListener(LoginToServer);
+    }
+    
+    void ConnectLoginServer()
+    {
+        if (addr.text == "" || Port.text == "")
+        {
+            ShowErroTips.text = "服务器地址错误";
+            return;
+        }
+        // A non-numeric port makes int.Parse throw.
+        loginServer = TcpMgr.Instance.ConnectLogin(addr.text, int.Parse(Port.text));
+    }
+
+    void LoginToServer()
+    {
+        DoLogin();
+    }
+    //发送登录协议
+    void DoLogin()
+    {
+        // Without a connection the first press only connects; OnConnectSuccess then calls DoLogin,
+        // so one click both connects and logs in.
+        if (loginServer == null || !loginServer.IsConnect())
+        {
+            ConnectLoginServer();
+            return;
+        }
+        
+        if (Acc.text == null || Acc.text == "")
+        {
+            ShowErroTips.text = "账号为空";
+            return;
+        }
+        
+        Login.C2L_LoginMsg req = new Login.C2L_LoginMsg();
+        req.Acc = Acc.text;
+        loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_LOGIN_REQ, req);
+    }
+    
+    /// <summary>
+    /// 连接登录服务器成功
+    /// </summary>
+    public void OnConnectSuccess(long val)
+    {
+        ShowErroTips.text = "连接服务器成功 服务器时间戳:" + Convert.ToString(val);
+        // Sends the login request once the connection is up; an empty account shows a tip here
+        // instead.
+        DoLogin();
+    }
+
+    public void OnServerErrors(uint val)
+    {
+        ShowErroTips.text = "服务器返回错误码" + Convert.ToString(val);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public static class ObjectExtd
+{
+    /// <summary>
+    /// Only a TextAsset yields text; null or any other object gives an empty string.
+    /// </summary>
+    public static string AsString(this Object obj)
+    {
+        var TextAsset = obj as TextAsset;
+        if (TextAsset == null)
+        {
+            return "";
+        }
+
+        return TextAsset.text;
+    }
+}
