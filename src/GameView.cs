@@ -88,7 +88,7 @@ public class GameView : MonoBehaviour
             return;
         C2L_SwitchRoomReq req = new C2L_SwitchRoomReq();
         req.RoomID = RoomID;
-        TcpMgr.Instance.loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_SWITCH_ROOM_REQ, req);
+        TcpMgr.Instance.loginServer.SendProToMsg((int)Cmd.C2L_SwitchRoomReq, req);
     }
 
     void OnRoom3ValChange(bool isOn)
@@ -108,7 +108,7 @@ public class GameView : MonoBehaviour
             return;
         C2L_SendMsgReq req = new C2L_SendMsgReq();
         req.Conent = SendMsg.text;
-        TcpMgr.Instance.loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_SEND_MSG_REQ, req);
+        TcpMgr.Instance.loginServer.SendProToMsg((int)Cmd.C2L_SendMsgReq, req);
         SendMsg.text = "";
     }
 
@@ -129,7 +129,7 @@ public class GameView : MonoBehaviour
         Login.C2L_CreateRoleReq req = new Login.C2L_CreateRoleReq();
         req.Username = userName.text;
         
-        TcpMgr.Instance.loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_CREATE_ROLE_REQ, req);
+        TcpMgr.Instance.loginServer.SendProToMsg((int)Cmd.C2L_CreateRoleReq, req);
     }
 
     public void ReFlushUser()
@@ -212,7 +212,7 @@ public class GameView : MonoBehaviour
         // Clears the old result so a stale answer is not shown while waiting.
         C2L_GetRoleInfoReq req = new C2L_GetRoleInfoReq();
         req.RoleName = QueryUser.text;
-        TcpMgr.Instance.loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_GET_ROLEINFO_REQ, req);
+        TcpMgr.Instance.loginServer.SendProToMsg((int)Cmd.C2L_GetRoleInfoReq, req);
         QueryUser.text = "";
     }
 
@@ -230,7 +230,7 @@ public class GameView : MonoBehaviour
         Info.text = "";
         C2L_PopularMsgReq req = new C2L_PopularMsgReq();
         req.RoomID = id;
-        TcpMgr.Instance.loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_POPULARMSG_REQ, req);
+        TcpMgr.Instance.loginServer.SendProToMsg((int)Cmd.C2L_PopularMsgReq, req);
         QueryMsg.text = "";
     }
     

@@ -60,7 +60,7 @@ public class LoginView : MonoBehaviour
         
         Login.C2L_LoginMsg req = new Login.C2L_LoginMsg();
         req.Acc = Acc.text;
-        loginServer.SendProToMsg((int)MsgEnum.E_MSG_C2L_LOGIN_REQ, req);
+        loginServer.SendProToMsg((int)Cmd.C2L_LoginMsg, req);
     }
     
     /// <summary>

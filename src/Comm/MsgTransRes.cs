@@ -19,7 +19,7 @@ namespace Comm {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Comm.CommReflection.Descriptor.MessageTypes[5]; }
+      get { return global::Comm.CommReflection.Descriptor.MessageTypes[1]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -152,7 +152,7 @@ namespace Net
                     byte[] headbuf = BytePool.GetBytesBylen(MSG_LEN_SIZE);
                     int msglen = 0; 
 
-                    msglen = _client.Receive(headbuf, SocketFlags.Partial);
+                    msglen = _client.Receive(headbuf, SocketFlags.None);
 
                     if (msglen <= 0) //如果是0 说明client 关闭了
                     {
