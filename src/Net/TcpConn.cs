@@ -98,7 +98,9 @@ namespace Net
         {            
             try
             {
-                _client.ConnectAsync(connEventArg);
+                // A connect that completes at once raises no Completed event.
+                if (!_client.ConnectAsync(connEventArg))
+                    onConnectCallBack(_client, connEventArg);
                 Debug.Log(string.Format("开始连接 {0}:{1}", ip, port));
             }
             catch (Exception ex)

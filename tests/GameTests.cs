@@ -1,0 +1,130 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Google.Protobuf;
+using MsgPro;
+using Net;
+using Xunit;
+
+/// <summary>
+/// Each job as a player does it through the example's scene against the login server stand-in,
+/// in order; quitting comes last, since releasing a connection clears the shared pools for good.
+/// </summary>
+[TestCaseOrderer("DeclarationOrder", "Tests")]
+public class GameTests : IClassFixture<Game>
+{
+    readonly Game game;
+
+    public GameTests(Game game)
+    {
+        this.game = game;
+    }
+
+    static GameView View
+    {
+        get { return TcpMgr.Instance.gRoomGo.GetComponent<GameView>(); }
+    }
+
+    [Fact]
+    public async Task EndOfFrameResumesOnTheMainThread()
+    {
+        int thread = await Task.Run(async () =>
+        {
+            await Awaiters.EndOfFrame;
+            return Environment.CurrentManagedThreadId;
+        });
+
+        Assert.Equal(game.Main.ManagedThreadId, thread);
+    }
+
+    [Fact]
+    public void LogIn()
+    {
+        game.Type("LoginBtn");
+        game.Seen("ShowErroTips: 服务器地址错误");
+
+        long before = (DateTime.UtcNow - DateTime.UnixEpoch).Ticks * 100;
+        game.Type("Port " + game.Port, "Acc alice", "LoginBtn");
+        string tip = game.Seen("ShowErroTips: 连接服务器成功 服务器时间戳:");
+        Assert.InRange(long.Parse(tip.Substring(tip.IndexOf(':', 14) + 1)), before, before + 10_000_000_000);
+        game.Seen("view: GameView");
+        game.Seen("RoomID: 0");
+        Assert.Contains("Bob 说:hi all", game.Seen("RoomMsg: "));
+
+        game.Type("Acc", "LoginBtn");
+        game.Seen("ShowErroTips: 账号为空");
+    }
+
+    [Fact]
+    public void CreateRole()
+    {
+        game.Type("createUser");
+        game.Seen("RoomMsg: 角色名是空");
+
+        game.Type("userName Bob", "createUser");
+        game.Seen("ShowErroTips: 服务器返回错误码" + (uint)ErrorCode.ERROR_ROLE_NAME_REPEAT);
+        game.Seen("Info: 角色名重复");
+
+        game.Type("userName Ann", "createUser");
+        game.Seen("RoomID: 1");
+        Assert.Contains("Bob 说:hi all", game.Seen("RoomMsg: "));
+        Assert.False(game.OnMain(() => View.createUserObj.activeSelf));
+    }
+
+    [Fact]
+    public void SendMessage()
+    {
+        game.Type("SendMsgBtn", "SendMsg hello");
+        game.Seen("SendMsg: hello");
+        game.Type("SendMsgBtn");
+        game.Seen("SendMsg: ");
+
+        Assert.Matches(@"^RoomMsg: Bob 说:hi all\t.*\nAnn 说:hello\t\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\n$", game.Seen("RoomMsg: "));
+        // The empty box sent nothing: Bob's next message in the room is "hello".
+        Assert.Equal("hello", L2C_SendMsgRes.Parser.ParseFrom(game.Bob.Receive(Cmd.L2C_SendMsgRes)).MsgInfo.Conent);
+    }
+
+    [Fact]
+    public void SwitchRoom()
+    {
+        game.Bob.Send(Cmd.C2L_SwitchRoomReq, new C2L_SwitchRoomReq { RoomID = 2 });
+        game.Bob.Send(Cmd.C2L_SendMsgReq, new C2L_SendMsgReq { Conent = "in room 2" });
+        game.Bob.Receive(Cmd.L2C_SendMsgRes);
+
+        game.Type("room2");
+        game.Seen("RoomID: 2");
+        Assert.StartsWith("RoomMsg: Bob 说:in room 2\t", game.Seen("RoomMsg: "));
+        Assert.Equal(new[] { false, true, false }, game.OnMain(() => new[] { View.room1.isOn, View.room2.isOn, View.room3.isOn }));
+    }
+
+    [Fact]
+    public void LookUpPlayer()
+    {
+        game.Type("QueryUser Ann", "QueryUserBtn");
+        Assert.Matches(@"^Info: 玩家:Ann\n登录时间:\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\n在线时长:\d+ s\n房号:2\n$", game.Seen("Info: 玩家"));
+
+        game.Type("QueryUser Nobody", "QueryUserBtn");
+        game.Seen("Info: 玩家未找到");
+    }
+
+    [Fact]
+    public void PopularMessages()
+    {
+        game.Type("QueryMsg 1", "QueryMsgBtn");
+        Assert.Equal("Info: hi all\nhello\n", game.Seen("Info: h"));
+
+        game.Type("QueryMsg 4", "QueryMsgBtn");
+        game.Seen("Info: 输入房间号有误");
+    }
+
+    [Fact]
+    public void QuitReleasesTheConnectionsAndTcpMgr()
+    {
+        TcpConn login = game.OnMain(() => TcpMgr.Instance.loginServer);
+        game.Type("quit");
+
+        Assert.True(game.Main.Join(10000));
+        Assert.Null(TcpMgr.Instance);
+        Assert.False(login.IsConnect());
+    }
+}
