@@ -55,6 +55,9 @@ public class SafeObjectPool<T> where T : new()
     /// </summary>
     public static void Clear()
     {
+        // Every connection's release clears the pools; only the first finds them still there.
+        if (_objects == null)
+            return;
         while (_objects.Count > 0)
             _objects.Pop();
         _objects = null;

@@ -118,6 +118,63 @@ public class GameTests : IClassFixture<Game>
     }
 
     [Fact]
+    public void GatewayOpensAndCloses()
+    {
+        TcpConn gateway = game.OnMain(() => TcpMgr.Instance.ConnectGateWay("127.0.0.1", game.Port));
+        game.Until(() => gateway.IsConnect());
+
+        game.OnMain(() => { TcpMgr.Instance.CloseGateWay(); return 0; });
+        Thread.Sleep(2500); // past the two seconds after which a lost connection comes back
+        Assert.False(gateway.IsConnect());
+    }
+
+    [Fact]
+    public void TcpConnSendsAsyncAndDisconnects()
+    {
+        TcpConn conn = new TcpConn("127.0.0.1", game.Port, ConenctServerType.GateWay);
+        conn.CreateSocketAnConnect();
+        game.Until(() => conn.IsConnect());
+
+        conn.SendAsyncByCmd((uint)Cmd.C2L_GetRoleInfoReq, new C2L_GetRoleInfoReq { RoleName = "Bob" }.ToByteArray());
+        Assert.EndsWith("房号:2\n", game.Seen("Info: 玩家:Bob"));
+        conn.SendAsync(conn.PackageOne((uint)Cmd.C2L_GetRoleInfoReq, new C2L_GetRoleInfoReq { RoleName = "Nobody" }.ToByteArray()));
+        game.Seen("Info: 玩家未找到");
+
+        conn.DoDisconnect();
+        Assert.False(conn.IsConnect());
+    }
+
+    [Fact]
+    public void ReConnectsOnceTheServerIsUp()
+    {
+        int port = Game.FreePort();
+        TcpConn conn = new TcpConn("127.0.0.1", port, ConenctServerType.GateWay);
+        conn.CreateSocketAnConnect();
+        Thread.Sleep(500);
+        Assert.False(conn.IsConnect());
+
+        new LoginServer(port).Start();
+        game.Until(() => conn.IsConnect());
+    }
+
+    [Fact]
+    public void ServerLogicSendsAndReleases()
+    {
+        ServerLogic logic = new ServerLogic();
+        logic.SetIpAndPt("127.0.0.1", game.Port, ConenctServerType.GateWay);
+        logic.Connect();
+        game.Until(() => logic.IsConnect());
+
+        logic.SendMsg((uint)Cmd.C2L_GetRoleInfoReq, new C2L_GetRoleInfoReq { RoleName = "Ann" }.ToByteArray());
+        game.Seen("Info: 玩家:Ann");
+        logic.SendMsgByBuf(logic.PackageOne((uint)Cmd.C2L_PopularMsgReq, new C2L_PopularMsgReq { RoomID = 2 }.ToByteArray()));
+        Assert.Equal("Info: in room 2\n", game.Seen("Info: in"));
+
+        logic.DestroySelf();
+        Assert.False(logic.IsConnect());
+    }
+
+    [Fact]
     public void QuitReleasesTheConnectionsAndTcpMgr()
     {
         TcpConn login = game.OnMain(() => TcpMgr.Instance.loginServer);

@@ -221,7 +221,9 @@ namespace Net
             catch(Exception e)
             {
                 Debug.Log("Receive ==" + e.ToString());
-                ReConnect();
+                // Closing the socket on purpose also ends a pending receive with an error.
+                if (!_isColse)
+                    ReConnect();
             }
         }
 
