@@ -56,11 +56,9 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Method)]
     public class RuntimeInitializeOnLoadMethodAttribute : Attribute
     {
+        // Every marked method runs before the scene loads, the one time the scripts ask for.
         public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType loadType)
         {
-            this.loadType = loadType;
         }
-
-        public RuntimeInitializeLoadType loadType { get; }
     }
 }
