@@ -199,7 +199,7 @@ public class GameView : MonoBehaviour
         System.DateTime startTime = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
         System.DateTime dt = startTime.AddMilliseconds(info.SendTime);
         //时间转化成str
-        string timeStr = dt.ToString("yyyy-MM-dd hh:mm:ss");
+        string timeStr = dt.ToString("yyyy-MM-dd HH:mm:ss");
         sb.Append(timeStr);
         sb.Append("\n");
     }
@@ -245,7 +245,7 @@ public class GameView : MonoBehaviour
         System.DateTime startTime = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
         System.DateTime dt = startTime.AddMilliseconds(userInfo.LoginTime);
         //时间转化成str
-        string timeStr = dt.ToString("yyyy-MM-dd hh:mm:ss");
+        string timeStr = dt.ToString("yyyy-MM-dd HH:mm:ss");
         sb.Append(timeStr);
         sb.Append("\n");
 

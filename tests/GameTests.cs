@@ -105,6 +105,15 @@ public class GameTests : IClassFixture<Game>
 
         game.Type("QueryUser Nobody", "QueryUserBtn");
         game.Seen("Info: 玩家未找到");
+
+        // An afternoon login time in the machine's own zone shows on the 24-hour clock.
+        long afternoon = (long)(new DateTime(2026, 12, 13, 15, 4, 5) - DateTime.UnixEpoch.ToLocalTime()).TotalMilliseconds;
+        string info = game.OnMain(() =>
+        {
+            View.GetUserInfo(new L2C_GetUserInfoRes { RoleName = "Ann", LoginTime = afternoon });
+            return View.Info.text;
+        });
+        Assert.Contains("登录时间:2026-12-13 15:04:05\n", info);
     }
 
     [Fact]
