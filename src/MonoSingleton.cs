@@ -10,11 +10,15 @@ public abstract class MonoSingleton<T> : MonoBehaviour where T : MonoSingleton<T
 
     private void Awake()
     {
-        // A later duplicate never replaces Instance, yet it is still kept across scenes and still
-        // runs OnInit.
+        // A later duplicate, as when the scene is loaded again, is destroyed and does not run OnInit.
         if (Instance == null)
         {
             Instance = this as T;
+        }
+        else
+        {
+            Destroy(gameObject);
+            return;
         }
         DontDestroyOnLoad(gameObject);
         OnInit();

@@ -55,11 +55,11 @@ public class SafeObjectPool<T> where T : new()
     /// </summary>
     public static void Clear()
     {
-        // Every connection's release clears the pools; only the first finds them still there.
-        if (_objects == null)
-            return;
-        while (_objects.Count > 0)
-            _objects.Pop();
-        _objects = null;
+        // The stack stays, so the pool can be used again after it is cleared.
+        lock (_objects)
+        {
+            while (_objects.Count > 0)
+                _objects.Pop();
+        }
     }
 }

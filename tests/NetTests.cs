@@ -98,5 +98,12 @@ public class NetTests
 
         SafeObjectPool<Item>.ReclaimObject(first);
         Assert.Same(first, SafeObjectPool<Item>.CreateObject());
+
+        // A cleared pool drops what it held and is still used afterwards.
+        SafeObjectPool<Item>.ReclaimObject(first);
+        SafeObjectPool<Item>.Clear();
+        Assert.NotSame(first, SafeObjectPool<Item>.CreateObject());
+        SafeObjectPool<Item>.ReclaimObject(first);
+        Assert.Same(first, SafeObjectPool<Item>.CreateObject());
     }
 }

@@ -96,7 +96,9 @@ public class PartsTests
         Manager second = new GameObject("second").AddComponent<Manager>();
 
         Assert.Same(first, Manager.Instance);
-        Assert.Equal(1, second.inits);
+        Assert.Equal(1, first.inits);
+        Assert.Equal(0, second.inits);
+        Assert.False(second.gameObject.activeSelf);
         first.DestroySelf();
         Assert.True(first.disposed);
         Assert.Null(Manager.Instance);
