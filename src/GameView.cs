@@ -220,9 +220,9 @@ public class GameView : MonoBehaviour
     {
         if(QueryMsg.text == "")
             return;
-        // Non-numeric text such as "a" makes int.Parse throw; only rooms 1 to 3 reach the server.
-        int id = int.Parse(QueryMsg.text);
-        if (id < 1 || id > 3)
+        // Only rooms 1 to 3 reach the server; non-numeric text such as "a" is refused like them.
+        int id;
+        if (!int.TryParse(QueryMsg.text, out id) || id < 1 || id > 3)
         {
             Info.text = "输入房间号有误";
             return;

@@ -28,13 +28,14 @@ public class LoginView : MonoBehaviour
     
     void ConnectLoginServer()
     {
-        if (addr.text == "" || Port.text == "")
+        // A port that is empty or not a number is refused the same way.
+        int port;
+        if (addr.text == "" || !int.TryParse(Port.text, out port))
         {
             ShowErroTips.text = "服务器地址错误";
             return;
         }
-        // A non-numeric port makes int.Parse throw.
-        loginServer = TcpMgr.Instance.ConnectLogin(addr.text, int.Parse(Port.text));
+        loginServer = TcpMgr.Instance.ConnectLogin(addr.text, port);
     }
 
     void LoginToServer()

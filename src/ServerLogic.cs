@@ -20,7 +20,8 @@ public class ServerLogic
     //创建建立连接
     public void Connect()
     {
-        // Each call builds a new TcpConn and replaces the field.
+        // Each call releases the previous TcpConn, then builds a new one in its place.
+        CloseTcp();
         tcp = new TcpConn(ipAndPort.Ip, ipAndPort.Port, m_serverType);
         tcp.CreateSocketAnConnect();
     }

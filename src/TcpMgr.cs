@@ -31,9 +31,9 @@ public class TcpMgr : MonoSingleton<TcpMgr>
     }
     public TcpConn ConnectLogin(string ip, int port)
     {
-        // Any previous login connection is closed before a new one replaces it, so reconnecting
-        // never leaves two sockets open.
-        CloseLogin();
+        // Any previous login connection is released before a new one replaces it, so reconnecting
+        // never leaves two sockets open, nor one that keeps trying to connect.
+        loginServer?.ReleaseTcp();
         loginServer = new TcpConn(ip, port, ConenctServerType.Login);
         loginServer.CreateSocketAnConnect();
         return loginServer;

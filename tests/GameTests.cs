@@ -1,6 +1,9 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
+using Comm;
 using Google.Protobuf;
 using MsgPro;
 using Net;
@@ -8,7 +11,7 @@ using Xunit;
 
 /// <summary>
 /// Each job as a player does it through the example's scene against the login server stand-in,
-/// in order; quitting comes last, since releasing a connection clears the shared pools for good.
+/// in order; quitting comes last, since it destroys TcpMgr.
 /// </summary>
 [TestCaseOrderer("DeclarationOrder", "Tests")]
 public class GameTests : IClassFixture<Game>
@@ -43,6 +46,12 @@ public class GameTests : IClassFixture<Game>
         game.Type("LoginBtn");
         game.Seen("ShowErroTips: 服务器地址错误");
 
+        // A first try at a port where no server listens is given up when the player logs in again.
+        int wrongPort = Game.FreePort();
+        game.Type("Port " + wrongPort, "LoginBtn");
+        game.Until(() => TcpMgr.Instance.loginServer != null);
+        TcpConn abandoned = game.OnMain(() => TcpMgr.Instance.loginServer);
+
         long before = (DateTime.UtcNow - DateTime.UnixEpoch).Ticks * 100;
         game.Type("Port " + game.Port, "Acc alice", "LoginBtn");
         string tip = game.Seen("ShowErroTips: 连接服务器成功 服务器时间戳:");
@@ -53,6 +62,10 @@ public class GameTests : IClassFixture<Game>
 
         game.Type("Acc", "LoginBtn");
         game.Seen("ShowErroTips: 账号为空");
+
+        new LoginServer(wrongPort).Start();
+        Thread.Sleep(2500); // past the two seconds after which a failed connect is tried again
+        Assert.False(abandoned.IsConnect());
     }
 
     [Fact]
@@ -173,6 +186,10 @@ public class GameTests : IClassFixture<Game>
         logic.SetIpAndPt("127.0.0.1", game.Port, ConenctServerType.GateWay);
         logic.Connect();
         game.Until(() => logic.IsConnect());
+        TcpConn first = logic.tcp;
+        logic.Connect();
+        game.Until(() => logic.IsConnect());
+        Assert.False(first.IsConnect());
 
         logic.SendMsg((uint)Cmd.C2L_GetRoleInfoReq, new C2L_GetRoleInfoReq { RoleName = "Ann" }.ToByteArray());
         game.Seen("Info: 玩家:Ann");
@@ -181,6 +198,33 @@ public class GameTests : IClassFixture<Game>
 
         logic.DestroySelf();
         Assert.False(logic.IsConnect());
+    }
+
+    [Fact]
+    public void ReadsPastAnUnknownCommandAndASplitLength()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        TcpConn conn = new TcpConn("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ConenctServerType.GateWay);
+        conn.CreateSocketAnConnect();
+        TcpClient server = listener.AcceptTcpClient();
+        server.NoDelay = true;
+        NetworkStream stream = server.GetStream();
+        MsgParse parse = new MsgParse();
+
+        byte[] unknown = parse.PackageBuff(999, null);
+        stream.Write(BitConverter.GetBytes(unknown.Length));
+        stream.Write(unknown);
+        byte[] reply = parse.PackageBuff((uint)Cmd.L2C_GetUserInfoRes, new MsgRes { Data = new L2C_GetUserInfoRes { RoleName = "Eve" }.ToByteString() }.ToByteArray());
+        byte[] length = BitConverter.GetBytes(reply.Length);
+        stream.Write(length, 0, 2);
+        Thread.Sleep(200);
+        stream.Write(length, 2, 2);
+        stream.Write(reply);
+
+        game.Seen("Info: 玩家:Eve");
+        conn.ReleaseTcp();
+        listener.Stop();
     }
 
     [Fact]

@@ -64,7 +64,7 @@ namespace Net
                 uint dataLen = 0;
                 if (data != null && data.Length > 0)
                 {
-                    dataLen = (ushort)data.Length;
+                    dataLen = (uint)data.Length;
                     l = (l + TcpConn.DATA_LEN_SIZE) + dataLen;
                 }
                 byte[] bbuf = BytePool.GetBytesBylen((int)l);

@@ -309,7 +309,7 @@ namespace Net
         }
         public bool readEOF()
         {
-            return BUFFER_MAX - rpos <= 0;
+            return datas_.Length - rpos <= 0;
         }
         /// <summary>
         /// 写入数据，写入多少就读多少

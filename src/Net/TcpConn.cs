@@ -155,6 +155,13 @@ namespace Net
                     int msglen = 0; 
 
                     msglen = _client.Receive(headbuf, SocketFlags.None);
+                    // The length can arrive split across segments; read until all four bytes are in.
+                    int headlen = msglen;
+                    while (headlen > 0 && msglen < MSG_LEN_SIZE)
+                    {
+                        headlen = _client.Receive(headbuf, msglen, MSG_LEN_SIZE - msglen, SocketFlags.None);
+                        msglen += headlen;
+                    }
 
                     if (msglen <= 0) //如果是0 说明client 关闭了
                     {
@@ -213,7 +220,12 @@ namespace Net
                     RecMsg reMsg = SafeObjectPool<RecMsg>.CreateObject();
                     msgParse.ParseMsg(reMsg, revbuff);
 
-                    if (!CmdIsValid(reMsg)) return;
+                    // A command with no handler is dropped and the next message is read.
+                    if (!CmdIsValid(reMsg))
+                    {
+                        SafeObjectPool<RecMsg>.ReclaimObject(reMsg);
+                        continue;
+                    }
                   
                     onReceiveMsg(reMsg);
                 }
@@ -263,6 +275,8 @@ namespace Net
             CloseSocket(); 
             //等待2s重新连接
             Thread.Sleep(2000);
+            // Released while waiting: it does not connect again.
+            if (_isQuit) return;
             CreateSocketAnConnect();
         }
         /// <summary>
@@ -404,7 +418,7 @@ namespace Net
             }
             if (msgbuf.Length > TCP_PACKET_MAX)
             {
-                Debug.LogWarning(string.Format("消息 长度{1} 超过最大长度{2}",  msgbuf.Length, TCP_PACKET_MAX)); 
+                Debug.LogWarning(string.Format("消息 长度{0} 超过最大长度{1}",  msgbuf.Length, TCP_PACKET_MAX)); 
                 return;
             }
             m_SendQueue.EnSendQueueAndSet(msgbuf);
@@ -474,7 +488,7 @@ namespace Net
         {
             if (evntArgs.SocketError != SocketError.Success)
             {
-                Debug.LogWarningFormat("发送buf {0}   错误 {1} ", evntArgs.Buffer , connEventArg.SocketError);
+                Debug.LogWarningFormat("发送buf {0}   错误 {1} ", evntArgs.Buffer , evntArgs.SocketError);
             }
             evntArgs.Completed -= SendAsyncCompleted;
             SafeObjectPool<SocketAsyncEventArgs>.ReclaimObject(evntArgs);
@@ -504,16 +518,17 @@ namespace Net
         /// </summary>
         public void CloseSocket()
         {
-            if (_isColse) return;
-
             try
             {
-                SetCloseFlag();
-                if (_client != null && _client.Connected)
+                // A socket that never connected, or whose peer dropped it, is closed too.
+                if (!_isColse)
+                    SetCloseFlag();
+                if (_client != null)
                 {
 
                     Debug.Log("CloseSocket");
-                    _client.Shutdown(SocketShutdown.Both);
+                    if (_client.Connected)
+                        _client.Shutdown(SocketShutdown.Both);
 
 
                     _client.Close();
