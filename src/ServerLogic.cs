@@ -8,9 +8,9 @@ public class ServerLogic
 
     public TcpConn tcp;
     
-    protected ConenctServerType m_serverType;
+    protected ConnectServerType m_serverType;
     //设置ip端口
-    public void SetIpAndPt(string ip, int port, ConenctServerType serverType)
+    public void SetIpAndPt(string ip, int port, ConnectServerType serverType)
     {
         ipAndPort.Ip = ip;
         ipAndPort.Port = port;

@@ -34,7 +34,7 @@ public class TcpMgr : MonoSingleton<TcpMgr>
         // Any previous login connection is released before a new one replaces it, so reconnecting
         // never leaves two sockets open, nor one that keeps trying to connect.
         loginServer?.ReleaseTcp();
-        loginServer = new TcpConn(ip, port, ConenctServerType.Login);
+        loginServer = new TcpConn(ip, port, ConnectServerType.Login);
         loginServer.CreateSocketAnConnect();
         return loginServer;
     }
@@ -58,7 +58,7 @@ public class TcpMgr : MonoSingleton<TcpMgr>
         // so a different ip or port passed later is ignored.
         if (gateWayServer == null)
         {
-            gateWayServer = new TcpConn(ip, port, ConenctServerType.GateWay);
+            gateWayServer = new TcpConn(ip, port, ConnectServerType.GateWay);
         }       
         gateWayServer.CreateSocketAnConnect();
         return gateWayServer;

@@ -153,7 +153,7 @@ public class GameTests : IClassFixture<Game>
     [Fact]
     public void TcpConnSendsAsyncAndDisconnects()
     {
-        TcpConn conn = new TcpConn("127.0.0.1", game.Port, ConenctServerType.GateWay);
+        TcpConn conn = new TcpConn("127.0.0.1", game.Port, ConnectServerType.GateWay);
         conn.CreateSocketAnConnect();
         game.Until(() => conn.IsConnect());
 
@@ -170,7 +170,7 @@ public class GameTests : IClassFixture<Game>
     public void ReConnectsOnceTheServerIsUp()
     {
         int port = Game.FreePort();
-        TcpConn conn = new TcpConn("127.0.0.1", port, ConenctServerType.GateWay);
+        TcpConn conn = new TcpConn("127.0.0.1", port, ConnectServerType.GateWay);
         conn.CreateSocketAnConnect();
         Thread.Sleep(500);
         Assert.False(conn.IsConnect());
@@ -183,7 +183,7 @@ public class GameTests : IClassFixture<Game>
     public void ServerLogicSendsAndReleases()
     {
         ServerLogic logic = new ServerLogic();
-        logic.SetIpAndPt("127.0.0.1", game.Port, ConenctServerType.GateWay);
+        logic.SetIpAndPt("127.0.0.1", game.Port, ConnectServerType.GateWay);
         logic.Connect();
         game.Until(() => logic.IsConnect());
         TcpConn first = logic.tcp;
@@ -205,7 +205,7 @@ public class GameTests : IClassFixture<Game>
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        TcpConn conn = new TcpConn("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ConenctServerType.GateWay);
+        TcpConn conn = new TcpConn("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ConnectServerType.GateWay);
         conn.CreateSocketAnConnect();
         TcpClient server = listener.AcceptTcpClient();
         server.NoDelay = true;

@@ -27,21 +27,21 @@ namespace Net
         MsgParse msgParse;
         bool _isColse = true;
         private bool _isQuit = false;
-        ConenctServerType _serverType;
+        ConnectServerType _serverType;
         /// <summary>
         /// TCP 链接成功事件ID
         /// </summary>
-        EvnetID conectEvent;
+        EventID conectEvent;
         /// <summary>
         /// TCP链接断开事件ID
         /// </summary>
-        EvnetID closeEvent;
+        EventID closeEvent;
 
         SendQueueService m_SendQueue ; //发送
-        public TcpConn(string ip, int port, ConenctServerType erverType)
+        public TcpConn(string ip, int port, ConnectServerType erverType)
         {     
             _serverType = erverType;
-            SetEventByConenctServerType();
+            SetEventByConnectServerType();
             SetIpAndPort(ip, port);
             msgParse = new MsgParse();
             m_SendQueue = new SendQueueService();
@@ -59,19 +59,19 @@ namespace Net
             connEventArg.RemoteEndPoint = endPoint;
         }
         /// <summary>
-        /// 根据pnectServer 类型 设置 连接成功和 失败时的事件
+        /// 根据ConnectServer 类型 设置 连接成功和 失败时的事件
         /// </summary>
-        void SetEventByConenctServerType()
+        void SetEventByConnectServerType()
         {
             switch (_serverType)
             {
-                case ConenctServerType.Login:
-                    conectEvent = EvnetID.OnLoginConnect;
-                    closeEvent = EvnetID.OnLoginClose;
+                case ConnectServerType.Login:
+                    conectEvent = EventID.OnLoginConnect;
+                    closeEvent = EventID.OnLoginClose;
                     break;
-                case ConenctServerType.GateWay:
-                    conectEvent = EvnetID.OnGateWayConnect;
-                    closeEvent = EvnetID.GateWayClose;
+                case ConnectServerType.GateWay:
+                    conectEvent = EventID.OnGateWayConnect;
+                    closeEvent = EventID.GateWayClose;
                     break;
             }
         }

@@ -12,7 +12,7 @@ public struct TcpIpAndPort
 }
 namespace Net
 {
-    public enum ConnetServer
+    public enum ConnectServer
     {
         Login = 1,
         Gate = 2,

@@ -1,7 +1,7 @@
 /// <summary>
 /// 事件类型ID
 /// </summary>
-public enum EvnetID : uint
+public enum EventID : uint
 { 
     OnLoginConnect = 1,
     OnLoginClose = 2 ,

@@ -1,7 +1,7 @@
 /// <summary>
 /// 连接服务器类型
 /// </summary>
-public enum ConenctServerType
+public enum ConnectServerType
 {
     None = 0,
     Login = 1,
