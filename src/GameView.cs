@@ -82,12 +82,12 @@ public class GameView : MonoBehaviour
     /// <summary>
     /// No request is sent when the player is already in that room.
     /// </summary>
-    static void SwitchRoom(int RoomID)
+    static void SwitchRoom(int roomID)
     {
-        if (TcpMgr.Instance.l2C_LoginMsg.RoomID == RoomID)
+        if (TcpMgr.Instance.l2C_LoginMsg.RoomID == roomID)
             return;
         C2L_SwitchRoomReq req = new C2L_SwitchRoomReq();
-        req.RoomID = RoomID;
+        req.RoomID = roomID;
         TcpMgr.Instance.loginServer.SendProToMsg((int)Cmd.C2L_SwitchRoomReq, req);
     }
 
@@ -142,12 +142,12 @@ public class GameView : MonoBehaviour
     }
     
     //接收消息
-    public void ReFlushMsg(int RoomID, RepeatedField<msgInfo> Msgs)
+    public void ReFlushMsg(int roomID, RepeatedField<msgInfo> Msgs)
     {
         // SetIsOnWithoutNotify marks the toggle without firing its listener, so a server update
         // does not send a switch request back. Room IDs outside 1 to 3 leave the toggles as they
         // are.
-        switch (RoomID)
+        switch (roomID)
         {
             case 1:
                 room1.SetIsOnWithoutNotify(true);
@@ -261,14 +261,14 @@ public class GameView : MonoBehaviour
         Info.text = sb.ToString();
     }
 
-    public void GetMsgInfo(L2C_PopularMsgRes msgInfo)
+    public void GetMsgInfo(L2C_PopularMsgRes popularMsgRes)
     {
         Info.text = "";
         StringBuilder sb = new StringBuilder();
         
-        for(int i = 0;i < msgInfo.PopMsg.Count;i++)
+        for(int i = 0;i < popularMsgRes.PopMsg.Count;i++)
         {
-            sb.Append(msgInfo.PopMsg[i]);
+            sb.Append(popularMsgRes.PopMsg[i]);
             sb.Append("\n");
         }
         Info.text = sb.ToString();

@@ -7,12 +7,12 @@ public static class ObjectExtd
     /// </summary>
     public static string AsString(this Object obj)
     {
-        var TextAsset = obj as TextAsset;
-        if (TextAsset == null)
+        var textAsset = obj as TextAsset;
+        if (textAsset == null)
         {
             return "";
         }
 
-        return TextAsset.text;
+        return textAsset.text;
     }
 }

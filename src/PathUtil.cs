@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PathUtil
 {
-    public const string EiditResPath = "Assets/AddressableRes/";
+    public const string EditResPath = "Assets/AddressableRes/";
 
     /// <summary>
     /// Turns backslashes into forward slashes, e.g. "a\b.png" becomes "a/b.png".

@@ -11,7 +11,7 @@ public class RecMsg
     /// <summary>
     /// Clears both fields so the object can be reused for the next message.
     /// </summary>
-    public void RestData()
+    public void ResetData()
     {
         Cmd = 0;
         Msgdata = null;

@@ -23,7 +23,7 @@ public class ServerLogic
         // Each call releases the previous TcpConn, then builds a new one in its place.
         CloseTcp();
         tcp = new TcpConn(ipAndPort.Ip, ipAndPort.Port, m_serverType);
-        tcp.CreateSocketAnConnect();
+        tcp.CreateSocketAndConnect();
     }
 
     //关闭tcp

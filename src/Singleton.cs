@@ -10,12 +10,12 @@ public class Singleton<T> where T:new()
     /// T needs a public parameterless constructor because of the new() constraint, so outside code
     /// can also create more instances.
     /// </summary>
-    private static T mt = new T();
+    private static T _instance = new T();
     public static T Instance
     {
         get
         {
-            return mt;
+            return _instance;
         }
     }
 }

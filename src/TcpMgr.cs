@@ -35,7 +35,7 @@ public class TcpMgr : MonoSingleton<TcpMgr>
         // never leaves two sockets open, nor one that keeps trying to connect.
         loginServer?.ReleaseTcp();
         loginServer = new TcpConn(ip, port, ConnectServerType.Login);
-        loginServer.CreateSocketAnConnect();
+        loginServer.CreateSocketAndConnect();
         return loginServer;
     }
     public void CloseLogin()
@@ -60,7 +60,7 @@ public class TcpMgr : MonoSingleton<TcpMgr>
         {
             gateWayServer = new TcpConn(ip, port, ConnectServerType.GateWay);
         }       
-        gateWayServer.CreateSocketAnConnect();
+        gateWayServer.CreateSocketAndConnect();
         return gateWayServer;
     }
     /// <summary>
@@ -111,17 +111,17 @@ public class TcpMgr : MonoSingleton<TcpMgr>
         L2C_LoginConnectAck resAck = L2C_LoginConnectAck.Parser.ParseFrom(ack);
         lv.OnConnectSuccess(resAck.UnixNano);
     }
-    public void OnServerErrors(uint erroCode)
+    public void OnServerErrors(uint errorCode)
     {
         if (lv != null)
         {
-            lv.OnServerErrors(erroCode);
+            lv.OnServerErrors(errorCode);
         }
         // The room view is looked up on gRoomGo each time, and errors reach it only when that
         // component exists on the object.
         if (gRoomGo.GetComponent<GameView>() != null)
         {
-            gRoomGo.GetComponent<GameView>().OnServerErrors(erroCode);
+            gRoomGo.GetComponent<GameView>().OnServerErrors(errorCode);
         }
     }
     /// <summary>

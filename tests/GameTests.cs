@@ -154,7 +154,7 @@ public class GameTests : IClassFixture<Game>
     public void TcpConnSendsAsyncAndDisconnects()
     {
         TcpConn conn = new TcpConn("127.0.0.1", game.Port, ConnectServerType.GateWay);
-        conn.CreateSocketAnConnect();
+        conn.CreateSocketAndConnect();
         game.Until(() => conn.IsConnect());
 
         conn.SendAsyncByCmd((uint)Cmd.C2L_GetRoleInfoReq, new C2L_GetRoleInfoReq { RoleName = "Bob" }.ToByteArray());
@@ -171,7 +171,7 @@ public class GameTests : IClassFixture<Game>
     {
         int port = Game.FreePort();
         TcpConn conn = new TcpConn("127.0.0.1", port, ConnectServerType.GateWay);
-        conn.CreateSocketAnConnect();
+        conn.CreateSocketAndConnect();
         Thread.Sleep(500);
         Assert.False(conn.IsConnect());
 
@@ -206,7 +206,7 @@ public class GameTests : IClassFixture<Game>
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         TcpConn conn = new TcpConn("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ConnectServerType.GateWay);
-        conn.CreateSocketAnConnect();
+        conn.CreateSocketAndConnect();
         TcpClient server = listener.AcceptTcpClient();
         server.NoDelay = true;
         NetworkStream stream = server.GetStream();

@@ -23,7 +23,7 @@ namespace Net
         {
             try
             {
-                reMsg.RestData();
+                reMsg.ResetData();
                 readS.SetData(buf);
                 readS.ReadUint32();
                 //解析key

@@ -169,7 +169,7 @@ namespace Net
                 return;
             }
             WriteInt32(dataLen);
-            writeBytesIgnoeArrLen(data);
+            writeBytesIgnoreArrLen(data);
         }
         public void WriteInt8(byte v)
         {
@@ -182,38 +182,38 @@ namespace Net
         public void WriteUint16(UInt16 v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         public void WriteInt16(Int16 v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         public void WriteInt32(Int32 v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         public void WriteUint32(UInt32 v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         public void WriteInt64(Int64 v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         public void WriteUint64(UInt64 v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         //写入浮点数
         public void WriteFloat(float v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
 
 
 
@@ -221,7 +221,7 @@ namespace Net
         public void WriteDouble(double v)
         {
             byte[] bys = System.BitConverter.GetBytes(v);
-            writeBytesIgnoeArrLen(bys);
+            writeBytesIgnoreArrLen(bys);
         }
         /// <summary>
         /// 压入字节流 writeBytes
@@ -254,7 +254,7 @@ namespace Net
             }
             WriteBytes(by);
         }
-        void writeBytesIgnoeArrLen(byte[] data)
+        void writeBytesIgnoreArrLen(byte[] data)
         {
             int len = data.Length;
             for (int i = 0; i < len; i++)

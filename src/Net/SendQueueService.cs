@@ -49,7 +49,7 @@ namespace Net
                 Debug.Log("发送线程唤醒");
             }
         }
-        public void RestSendEventWait()
+        public void ResetSendEventWait()
         {
             //接收线程堵塞
             if (SendConcurrentQueue.IsEmpty)

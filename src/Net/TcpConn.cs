@@ -25,22 +25,22 @@ namespace Net
 
         Socket _client;
         MsgParse msgParse;
-        bool _isColse = true;
+        bool _isClose = true;
         private bool _isQuit = false;
         ConnectServerType _serverType;
         /// <summary>
         /// TCP 链接成功事件ID
         /// </summary>
-        EventID conectEvent;
+        EventID connectEvent;
         /// <summary>
         /// TCP链接断开事件ID
         /// </summary>
         EventID closeEvent;
 
         SendQueueService m_SendQueue ; //发送
-        public TcpConn(string ip, int port, ConnectServerType erverType)
+        public TcpConn(string ip, int port, ConnectServerType serverType)
         {     
-            _serverType = erverType;
+            _serverType = serverType;
             SetEventByConnectServerType();
             SetIpAndPort(ip, port);
             msgParse = new MsgParse();
@@ -66,17 +66,17 @@ namespace Net
             switch (_serverType)
             {
                 case ConnectServerType.Login:
-                    conectEvent = EventID.OnLoginConnect;
+                    connectEvent = EventID.OnLoginConnect;
                     closeEvent = EventID.OnLoginClose;
                     break;
                 case ConnectServerType.GateWay:
-                    conectEvent = EventID.OnGateWayConnect;
+                    connectEvent = EventID.OnGateWayConnect;
                     closeEvent = EventID.GateWayClose;
                     break;
             }
         }
 
-        public void CreateSocketAnConnect()
+        public void CreateSocketAndConnect()
         {
             try
             {
@@ -111,13 +111,13 @@ namespace Net
         }
 
 
-        void onConnectCallBack(object sender, SocketAsyncEventArgs evntArgs)
+        void onConnectCallBack(object sender, SocketAsyncEventArgs eventArgs)
         {
             try
             {
-                if (evntArgs.SocketError != SocketError.Success)
+                if (eventArgs.SocketError != SocketError.Success)
                 {
-                    Debug.LogWarning(string.Format("onConnectCallBack 连接失败 错误码{0} ", evntArgs.SocketError.ToString()));
+                    Debug.LogWarning(string.Format("onConnectCallBack 连接失败 错误码{0} ", eventArgs.SocketError.ToString()));
                     ReConnect();
                     return;
                 }
@@ -234,7 +234,7 @@ namespace Net
             {
                 Debug.Log("Receive ==" + e.ToString());
                 // Closing the socket on purpose also ends a pending receive with an error.
-                if (!_isColse)
+                if (!_isClose)
                     ReConnect();
             }
         }
@@ -277,7 +277,7 @@ namespace Net
             Thread.Sleep(2000);
             // Released while waiting: it does not connect again.
             if (_isQuit) return;
-            CreateSocketAnConnect();
+            CreateSocketAndConnect();
         }
         /// <summary>
         /// 发送消息
@@ -294,7 +294,7 @@ namespace Net
                     if (!CanDoSocketIo() )
                     {
                         Debug.Log("关闭发送线程");
-                        m_SendQueue.RestSendEventWait();
+                        m_SendQueue.ResetSendEventWait();
                         break;
                     }
 
@@ -304,7 +304,7 @@ namespace Net
                         if (buf == null)
                         {
                             Debug.Log("SendBuftoSocket thread end=====================================================");
-                            m_SendQueue.RestSendEventWait();
+                            m_SendQueue.ResetSendEventWait();
                             break;
                         }
                         Debug.Log( "开始发送数据 ----------------");
@@ -313,7 +313,7 @@ namespace Net
                         BytePool.ReclaimObject(buf);
                     }
                     //重置状态
-                    m_SendQueue.RestSendEventWait();
+                    m_SendQueue.ResetSendEventWait();
                 }
             }
             catch (Exception e)
@@ -333,10 +333,10 @@ namespace Net
         private async Task _noticeConnectEvent()
         {  
             //连接成功设置标记 开启发送
-            _isColse = false;
+            _isClose = false;
             //等待帧结束再进行消息回调
             await Awaiters.EndOfFrame;
-            MonoSingleton<TcpMgr>.Instance.OnSyncEvent((uint)conectEvent);
+            MonoSingleton<TcpMgr>.Instance.OnSyncEvent((uint)connectEvent);
         }
 
         public void SendProToMsg(uint cmd, IMessage msg)
@@ -382,7 +382,7 @@ namespace Net
         bool CanDoSocketIo()
         {
             //主动关闭了连接
-            if (_isColse|| _isQuit )
+            if (_isClose|| _isQuit )
             {
                 return false;
             }
@@ -397,7 +397,7 @@ namespace Net
         /// <returns></returns>
         public  bool IsConnect()
         { 
-            if(_client == null || !_client.Connected || _isColse)
+            if(_client == null || !_client.Connected || _isClose)
             {
                 return false;
             }
@@ -484,19 +484,19 @@ namespace Net
             _client.SendAsync(args);
         }
 
-        private void SendAsyncCompleted(object sender, SocketAsyncEventArgs evntArgs)
+        private void SendAsyncCompleted(object sender, SocketAsyncEventArgs eventArgs)
         {
-            if (evntArgs.SocketError != SocketError.Success)
+            if (eventArgs.SocketError != SocketError.Success)
             {
-                Debug.LogWarningFormat("发送buf {0}   错误 {1} ", evntArgs.Buffer , evntArgs.SocketError);
+                Debug.LogWarningFormat("发送buf {0}   错误 {1} ", eventArgs.Buffer , eventArgs.SocketError);
             }
-            evntArgs.Completed -= SendAsyncCompleted;
-            SafeObjectPool<SocketAsyncEventArgs>.ReclaimObject(evntArgs);
+            eventArgs.Completed -= SendAsyncCompleted;
+            SafeObjectPool<SocketAsyncEventArgs>.ReclaimObject(eventArgs);
         }
 
         public void DoDisconnect()
         {
-            if (_isColse) return;
+            if (_isClose) return;
             try
             {
                 SetCloseFlag();
@@ -521,7 +521,7 @@ namespace Net
             try
             {
                 // A socket that never connected, or whose peer dropped it, is closed too.
-                if (!_isColse)
+                if (!_isClose)
                     SetCloseFlag();
                 if (_client != null)
                 {
@@ -565,7 +565,7 @@ namespace Net
         /// </summary>
         void  SetCloseFlag()
         { 
-            _isColse = true;
+            _isClose = true;
             m_SendQueue.ClearSendQueue();
             //通知发送结束
             m_SendQueue.SendEvent();
