@@ -20,14 +20,14 @@ public class TcpMgr : MonoSingleton<TcpMgr>
     {
         // Each reply id here is one above the request id the client sends, as with 500 and 501 or
         // 602 and 603; a new command pair should keep that pattern.
-        CmdMapping.RegisterCmd(501u, OnLoginAck);
-        CmdMapping.RegisterCmd(503u, L2C_LoginMsgF);
-        CmdMapping.RegisterCmd(505u, L2C_CreateRoleResF);
-        CmdMapping.RegisterCmd(601u, L2C_SendMsgResF);
-        CmdMapping.RegisterCmd(603u, L2C_GetRoomMsgListResF);
-        CmdMapping.RegisterCmd(609u, L2C_SwitchRoomResF);
-        CmdMapping.RegisterCmd(605u, L2C_GetUserInfoResF);
-        CmdMapping.RegisterCmd(607u, L2C_PopularMsgResF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_LoginConnectAck, OnLoginAck);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_LoginMsg, L2C_LoginMsgF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_CreateRoleRes, L2C_CreateRoleResF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_SendMsgRes, L2C_SendMsgResF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_GetRoomMsgListRes, L2C_GetRoomMsgListResF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_SwitchRoomRes, L2C_SwitchRoomResF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_GetUserInfoRes, L2C_GetUserInfoResF);
+        CmdMapping.RegisterCmd((uint)Cmd.L2C_PopularMsgRes, L2C_PopularMsgResF);
     }
     public TcpConn ConnectLogin(string ip, int port)
     {
@@ -86,18 +86,18 @@ public class TcpMgr : MonoSingleton<TcpMgr>
     {
         switch (closeEvent)
         {
-            // Event 1 means the login socket has connected; the client answers at once with the
-            // connect request, whose reply 501 reaches OnLoginAck.
-            case 1:
+            // The login socket has connected; the client answers at once with the connect request,
+            // whose reply reaches OnLoginAck.
+            case (uint)EventID.OnLoginConnect:
                 if (loginServer!=null)
                 {
                     C2L_LoginConnectAck req = new C2L_LoginConnectAck();
                     req.Code = "<CONNECT_CODE>";
-                    loginServer.SendProToMsg(500u, req);
+                    loginServer.SendProToMsg((uint)Cmd.C2L_LoginConnectAck, req);
                 }
                 Debug.Log("登录服连接");
                 break;
-            case 2:
+            case (uint)EventID.OnLoginClose:
                 Debug.Log("登录服退出");
                 break;
             default:
@@ -169,7 +169,7 @@ public class TcpMgr : MonoSingleton<TcpMgr>
         }
         // Room messages go over the login connection, so loginServer must be connected when this
         // runs.
-        loginServer.SendProToMsg(602u, c2L_GetRoomMsgListReq);
+        loginServer.SendProToMsg((uint)Cmd.C2L_GetRoomMsgListReq, c2L_GetRoomMsgListReq);
     }
     public void L2C_SendMsgResF(byte[] ack)
     {

@@ -15,7 +15,7 @@ namespace Net
 
         public int GetMinLen()
         {
-            return 9;
+            return TcpConn.TCP_PACKET_MIN;
         }
 
         //解析数据

@@ -427,10 +427,7 @@ namespace Net
         //打包一个包   
         public byte[] PackageOne(uint cmd, byte[] data)
         {
-            byte[] sendbuf = msgParse.PackageBuff(cmd, data);
-            if (sendbuf == null)
-                return null;
-            return sendbuf;
+            return msgParse.PackageBuff(cmd, data);
         }
 
 
